@@ -1,0 +1,12 @@
+using System;
+
+namespace LegacyUnitTesting.Models
+{
+    public class FedexShip : IShippingStrategy
+    {
+        public decimal CalcMethodCost(IProduct prod, int qty, ShippingUrgency urg, decimal salesTax)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace LegacyUnitTesting.Models
+{
+    public enum ShippingMethod
+    {
+        /// <summary>
+        /// Original is 0, the enum default, so an unset method maps to OriginalShip.
+        /// </summary>
+        Original,
+        Fedex,
+        USPS
+    }
+
+    public enum ShippingUrgency
+    {
+        High,
+        Low,
+        Medium,
+        Urgent
+    }
+}

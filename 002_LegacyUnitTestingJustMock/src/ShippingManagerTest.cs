@@ -1,0 +1,86 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using LegacyUnitTesting.Models;
+using Telerik.JustMock;
+
+namespace LegacyUnitTesting.JustMock
+{
+    [TestClass]
+    public class ShippingManagerTest
+    {
+        /// <summary>
+        /// MSTest sets this through the TestContext property before each test runs.
+        /// </summary>
+        private TestContext testContextInstance;
+
+        public TestContext TestContext
+        {
+            get { return testContextInstance; }
+            set { testContextInstance = value; }
+        }
+
+        [TestMethod]
+        public void GetShippingMethodTest()
+        {
+            // Arrange  
+            ShippingMethodFactory sf = new ShippingMethodFactory();
+            // Act  
+            IShippingStrategy actual = sf.GetShippingMethod(ShippingMethod.USPSExpress);
+            // Assert  
+            Assert.IsNotNull(actual);
+            Assert.IsInstanceOfType(actual, typeof(IShippingStrategy));
+            // The first check only proves that the type implements the interface, so this one pins
+            // down the concrete strategy for USPSExpress.
+            Assert.IsInstanceOfType(actual, typeof(USPSShip));
+        }
+
+        [TestMethod]
+        public void OriginalStrategyProductTest()
+        {
+            // Arrange  
+            decimal expected = 13m;
+            IProduct testProduct = CreateMockProduct("A123", 200);
+            ShippingMethodFactory sf = new ShippingMethodFactory();
+
+            // Mock behaviors
+            // Stub out the factory to just return the original strategy
+            Mock.Arrange(() => sf.GetShippingMethod(ShippingMethod.Original)).Returns(new OriginalShip());
+
+            IShippingStrategy Original = sf.GetShippingMethod(ShippingMethod.Original);
+
+            // Act  
+            decimal actual = Original.CalcMethodCost(testProduct, 10, ShippingUrgency.Normal, 1.3m);
+
+            // Assert  
+            Assert.AreEqual(expected, actual);
+        }
+
+        [TestMethod]
+        public void ShippingCostCalculatorTest()
+        {
+            // Arrange  
+            decimal expected = decimal.Zero;
+            // This uses a weight of 10 and a distance of 200, the reverse of the previous test,
+            // and expects a cost of zero.
+            IProduct testProduct = CreateMockProduct("B456", 10);
+            ShippingCostCalculator cost = new ShippingCostCalculator();
+
+            // Act  
+            decimal actual = cost.CalcShipping(testProduct, 200, ShippingUrgency.Normal, ShippingMethod.Original, 1.3m);
+
+            // Assert  
+            Assert.AreEqual(expected, actual);
+        }
+
+        // Non-test methods
+
+        private IProduct CreateMockProduct(string Id, int Weight)
+        {
+            var mockProduct = Mock.Create<IProduct>();
+            // Only prodId and weight are arranged, so the strategies under test must not read any
+            // other product member.
+            Mock.Arrange(() => mockProduct.prodId).Returns(Id);
+            Mock.Arrange(() => mockProduct.weight).Returns(Weight);
+            return mockProduct;
+        }
+    }
+}
