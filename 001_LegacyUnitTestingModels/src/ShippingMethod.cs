@@ -7,7 +7,8 @@ namespace LegacyUnitTesting.Models
         /// </summary>
         Original,
         Fedex,
-        USPS
+        USPS,
+        USPSExpress
     }
 
     public enum ShippingUrgency
@@ -15,6 +16,7 @@ namespace LegacyUnitTesting.Models
         High,
         Low,
         Medium,
-        Urgent
+        Urgent,
+        Normal
     }
 }

@@ -18,6 +18,7 @@ namespace LegacyUnitTesting.Models
                     sm = new FedexShip();
                     break;
                 case ShippingMethod.USPS:
+                case ShippingMethod.USPSExpress:
                     sm = new USPSShip();
                     break;
             }

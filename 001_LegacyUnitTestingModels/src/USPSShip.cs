@@ -2,7 +2,7 @@ using System;
 
 namespace LegacyUnitTesting.Models
 {
-    class USPSShip : IShippingStrategy
+    public class USPSShip : IShippingStrategy
     {
         public decimal CalcMethodCost(IProduct prod, int qty, ShippingUrgency urg, decimal salesTax)
         {

@@ -48,7 +48,7 @@ namespace LegacyUnitTesting.JustMock
             IShippingStrategy Original = sf.GetShippingMethod(ShippingMethod.Original);
 
             // Act  
-            decimal actual = Original.CalcMethodCost(testProduct, 10, ShippingUrgency.Normal, 1.3m);
+            decimal actual = Original.CalcMethodCost(testProduct, 10, ShippingUrgency.Normal, 0.13m);
 
             // Assert  
             Assert.AreEqual(expected, actual);
