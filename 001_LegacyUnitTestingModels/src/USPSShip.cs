@@ -1,12 +1,15 @@
-using System;
-
 namespace LegacyUnitTesting.Models
 {
     public class USPSShip : IShippingStrategy
     {
         public decimal CalcMethodCost(IProduct prod, int qty, ShippingUrgency urg, decimal salesTax)
         {
-            throw new NotImplementedException();
+            // five cents a unit of weight
+            decimal postCost;
+            postCost = prod.weight * qty * 0.05m;
+
+            // add the sales tax, passed as a fraction
+            return postCost + postCost * salesTax;
         }
     }
 }

@@ -71,6 +71,36 @@ namespace LegacyUnitTesting.JustMock
             Assert.AreEqual(expected, actual);
         }
 
+        [TestMethod]
+        public void FedexStrategyTest()
+        {
+            // Arrange  
+            IProduct testProduct = CreateMockProduct("C789", 20);
+            ShippingCostCalculator cost = new ShippingCostCalculator();
+
+            // Act  
+            decimal normal = cost.CalcShipping(testProduct, 5, ShippingUrgency.Normal, ShippingMethod.Fedex, 0.10m);
+            decimal urgent = cost.CalcShipping(testProduct, 5, ShippingUrgency.Urgent, ShippingMethod.Fedex, 0.10m);
+
+            // Assert  
+            Assert.AreEqual(11m, normal);
+            Assert.AreEqual(22m, urgent);
+        }
+
+        [TestMethod]
+        public void USPSExpressStrategyTest()
+        {
+            // Arrange  
+            IProduct testProduct = CreateMockProduct("C789", 20);
+            ShippingCostCalculator cost = new ShippingCostCalculator();
+
+            // Act  
+            decimal actual = cost.CalcShipping(testProduct, 5, ShippingUrgency.Normal, ShippingMethod.USPSExpress, 0.10m);
+
+            // Assert  
+            Assert.AreEqual(5.5m, actual);
+        }
+
         // Non-test methods
 
         private IProduct CreateMockProduct(string Id, int Weight)
