@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Web.Mvc;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using LegacyUnitTesting.Models;
 using Telerik.JustMock;
@@ -99,6 +101,36 @@ namespace LegacyUnitTesting.JustMock
 
             // Assert  
             Assert.AreEqual(5.5m, actual);
+        }
+
+        [TestMethod]
+        public void ShippingControllerPostTest()
+        {
+            // Arrange  
+            Product testProduct = new Product();
+            testProduct.weight = 200;
+            ShippingCostCalculator cost = new ShippingCostCalculator();
+            decimal expected = cost.CalcShipping(testProduct, 10, ShippingUrgency.Normal, ShippingMethod.Original, 0.13m);
+            ShippingController controller = new ShippingController();
+
+            // Act  
+            ViewResult result = (ViewResult)controller.Index(testProduct, 10, ShippingUrgency.Normal, ShippingMethod.Original, 0.13m);
+
+            // Assert  
+            Assert.AreEqual(expected, ((ShipAcceptModel)result.Model).ShipCost);
+        }
+
+        [TestMethod]
+        public void RegisterGlobalFiltersTest()
+        {
+            // Arrange  
+            GlobalFilterCollection filters = new GlobalFilterCollection();
+
+            // Act  
+            FilterConfig.RegisterGlobalFilters(filters);
+
+            // Assert  
+            Assert.IsInstanceOfType(filters.Single().Instance, typeof(HandleErrorAttribute));
         }
 
         // Non-test methods
