@@ -5,8 +5,7 @@ namespace LegacyUnitTesting.Models
         public decimal CalcMethodCost(IProduct prod, int qty, ShippingUrgency urg, decimal salesTax)
         {
             // ten cents a unit of weight
-            decimal postCost;
-            postCost = prod.weight * qty * 0.10m;
+            decimal postCost = prod.weight * qty * 0.10m;
 
             // urgent shipments cost twice as much
             if (urg == ShippingUrgency.Urgent)

@@ -12,16 +12,12 @@ namespace LegacyUnitTesting.Models
 
             IShippingStrategy strat = methFactory.GetShippingMethod(meth);
 
-            decimal output = CalcShipCost(prod, qty, urg, strat, salesTax);
-
-            return output;
+            return CalcShipCost(prod, qty, urg, strat, salesTax);
         }
 
         private decimal CalcShipCost(IProduct prod, int qty, ShippingUrgency urg, IShippingStrategy sStrat, decimal salesTax)
         {
-            decimal postCost = sStrat.CalcMethodCost(prod, qty, urg, salesTax);
-
-            return postCost;
+            return sStrat.CalcMethodCost(prod, qty, urg, salesTax);
         }
 
     }

@@ -5,8 +5,7 @@ namespace LegacyUnitTesting.Models
         public decimal CalcMethodCost(IProduct prod, int qty, ShippingUrgency urg, decimal salesTax)
         {
             // five cents a unit of weight
-            decimal postCost;
-            postCost = prod.weight * qty * 0.05m;
+            decimal postCost = prod.weight * qty * 0.05m;
 
             // add the sales tax, passed as a fraction
             return postCost + postCost * salesTax;
