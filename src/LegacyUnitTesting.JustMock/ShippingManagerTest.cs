@@ -61,7 +61,7 @@ namespace LegacyUnitTesting.JustMock
         {
             // Arrange  
             decimal expected = decimal.Zero;
-            // This uses a weight of 10 and a distance of 200, the reverse of the previous test,
+            // This uses a weight of 10 and a quantity of 200, the reverse of the previous test,
             // and expects a cost of zero.
             IProduct testProduct = CreateMockProduct("B456", 10);
             ShippingCostCalculator cost = new ShippingCostCalculator();
